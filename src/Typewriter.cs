@@ -1,0 +1,23 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Typewriter : MonoBehaviour
+{
+
+
+
+    // Animates the passed text one letter at a time
+    public IEnumerator AnimateText(Text screenText, string message, bool repeat = false, float speed = 0.04f)
+    {
+        string copyText = message;
+        for (int i = 0; i < copyText.Length + 1; i++)
+        {
+            screenText.text = copyText.Substring(0, i);
+            yield return new WaitForSeconds(speed);
+        }
+        if (repeat == true)
+            StartCoroutine(AnimateText(screenText, message, true));
+    }
+}
