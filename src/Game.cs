@@ -195,7 +195,7 @@ public class Game : MonoBehaviour
 
     public void OnPlay()
     {
-        if (gameCount > 5)
+        if (gameCount >= 5)
             gameCount = 0;
         gameCount++;
 
