@@ -26,6 +26,7 @@ public static class Player
     {
         Directory.CreateDirectory(saveFolder);
         Application.persistentDataPath = saveFolder;
+        buttons.Clear();
         EngineLoop.Reset();
         // The order is the Start order: Initialize loads the save that the others read at Start.
         EngineLoop.AddScene("Home", typeof(SerializeData), typeof(Initialize), typeof(StorylineConversations),

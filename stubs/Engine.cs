@@ -145,6 +145,7 @@ namespace UnityEngine
             repeats = new List<Repeat>();
             sceneName = null;
             pendingScene = null;
+            pendingOperation = null;
             frame = 0;
             now = 0;
         }

@@ -234,7 +234,7 @@ public class AppsTests
     /// </summary>
     static void Win(Game game)
     {
-        while (Tiles(game).Any())
+        for (int pairs = 0; pairs < 12 && Tiles(game).Any(); pairs++)
         {
             (string first, string second) = Pair(game);
             Phone.Do("tap Game.OnImage " + first, "tap Game.OnImage " + second);

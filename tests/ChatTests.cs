@@ -103,7 +103,7 @@ public class ChatTests
         if (!chat.button1.activeSelf) return false;
         string[] handlers = { "OnButtonOne", "OnButtonTwo", "OnButtonThree" };
         Phone.Do("tap TextManager." + handlers[reply - 1] + " button" + reply);
-        while (chat.typing.activeSelf) Phone.Do("wait 0.5");
+        for (int waited = 0; waited < 60 && chat.typing.activeSelf; waited++) Phone.Do("wait 0.5");
         return true;
     }
 }
