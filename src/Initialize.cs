@@ -23,6 +23,7 @@ public class Initialize : MonoBehaviour {
     Color endColor;
     float startTime;
     int memberClicked = 0;
+    int typingRun = 0;
     public AudioSource memberSelected;
     public SerializeData serializeData;
     public ScheduleConversations scheduleConvos;
@@ -134,8 +135,9 @@ public class Initialize : MonoBehaviour {
     {
         float[] randSec = {0.02f, 0.06f, 0.09f, 0.12f};
         // Goes up to Length inclusive so the final step shows the full string; each character
-        // waits a random 0.02–0.12 s.
-        for (int i = 0; i < (messageString.Length + 1); ++i)
+        // waits a random 0.02–0.12 s. A newer prompt stops the one still typing.
+        int run = ++typingRun;
+        for (int i = 0; i < (messageString.Length + 1) && run == typingRun; ++i)
         {
             message.text = messageString.Substring(0, i);
             yield return new WaitForSeconds(randSec[Random.Range(0, randSec.Length)]);

@@ -241,7 +241,7 @@ public class MP3Manager : MonoBehaviour
 
     public void OnPause () {
         paused = true;
-        music.Stop();
+        music.Pause();
     }
 
     public void OnSong () {

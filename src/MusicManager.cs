@@ -54,8 +54,8 @@ public class MusicManager : MonoBehaviour
 						if (song.text.Length == currentText.Length) { //Whole text visible
 								displayedOnce = true;
 								for (int j = 0; j < "             ".Length; j++) {
-										song.text += " ";
 										yield return new WaitForSeconds (.1f);
+										song.text += " ";
 								}
 								// Moving the first character to the end on each tick gives the
 								// marquee scroll.

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -72,8 +73,20 @@ public class SerializeData : MonoBehaviour
 		{
 			BinaryFormatter bf = new BinaryFormatter();
 			FileStream file = File.Open(Application.persistentDataPath + "/btsM2.dat", FileMode.Open);
-			Data data = (Data)bf.Deserialize(file);
-			file.Close();
+			Data data;
+			try
+			{
+				data = (Data)bf.Deserialize(file);
+			}
+			catch (SerializationException)
+			{
+				// An unreadable save counts as none, so setup runs again.
+				return;
+			}
+			finally
+			{
+				file.Close();
+			}
 
             intro = data.intro;
 			conversations = data.conversations;

@@ -18,6 +18,6 @@ public class Typewriter : MonoBehaviour
             yield return new WaitForSeconds(speed);
         }
         if (repeat == true)
-            StartCoroutine(AnimateText(screenText, message, true));
+            StartCoroutine(AnimateText(screenText, message, true, speed));
     }
 }

@@ -141,6 +141,8 @@ public class AppsTests
         Assert.Equal("\" L o v e  Y o u  S o\nB a d \"", mp3.lyricsText.text);
         Assert.True(mp3.setRingtoneButton.activeSelf);
         Assert.True(mp3.fakeLove.isPlaying);
+        Phone.Do("wait 0.5", "tap MP3Manager.OnPause", "wait 1", "tap MP3Manager.OnPlay");
+        Assert.InRange(mp3.fakeLove.time, 0.5f, 0.6f);
         Phone.Do("tap MP3Manager.OnSetRingtone");
         Assert.Equal("Fake Love", Phone.Saved().ringtone);
         Assert.True(mp3.rtText2.enabled);
@@ -153,9 +155,12 @@ public class AppsTests
     {
         Phone.Start(Phone.Save());
         MusicManager music = Phone.Get<MusicManager>();
-        Phone.Do("tap MusicManager.PreviousSong");
+        // Switching while the title's padding waits on its last tick.
+        Phone.Do("wait 1.25", "tap MusicManager.PreviousSong");
         Assert.Equal(2, music.currentSong);
         Assert.True(music.song3.isPlaying);
+        Phone.Do("wait 1");
+        Assert.StartsWith("Quok", music.song.text);
         Phone.Do("tap MusicManager.NextSong");
         Assert.Equal(0, music.currentSong);
         Phone.Do("tap MusicManager.PressPause", "tap MusicManager.NextSong");
