@@ -207,11 +207,9 @@ public class InOutCallManager : MonoBehaviour
 
     public IEnumerator AnimateText(string message)
     {
-        string copyText = message;
-
-        for (int i = 0; i < copyText.Length + 1; i++)
+        for (int i = 0; i < message.Length + 1; i++)
         {
-            incomingCall.text = copyText.Substring(0, i);
+            incomingCall.text = message.Substring(0, i);
             yield return new WaitForSeconds(0.08f);
         }
         StartCoroutine(AnimateText(message));

@@ -26,9 +26,7 @@ public class Notifications : MonoBehaviour
     
     public void SetNotifications()
     {
-        Dictionary<string, string[][]> convos = new Dictionary<string, string[][]>();
-
-        convos = storyLineConversations.SetConvos();
+        Dictionary<string, string[][]> convos = storyLineConversations.SetConvos();
 
         NotificationManager.CancelAll();
 

@@ -127,7 +127,7 @@ public class OnPhoneManager : MonoBehaviour
         "I'm bored",
         "Oh, right. Today was kinda tiring, so honestly I was hoping you'd call",
         "Today was kinda tiring, so honestly I was hoping you'd call",
-        "But since you don't really call, I wasn't " + "expecting it",
+        "But since you don't really call, I wasn't expecting it",
         "*Good thing you did. Now I feel less tired, Y/N",
         "Really? I should call more often",
         "[laugh] Are you sure?",

@@ -197,7 +197,6 @@ public class ShopManager : MonoBehaviour
 
 		public void OnUnluck ()
 		{
-				string member = serializeData.convoOrder [0].Substring (0, serializeData.convoOrder [0].Length - 2);
 				// Setting the unlock time to now makes the conversation available at once.
 				serializeData.conversations [serializeData.convoOrder [0]] = DateTime.Now;
 				messageManager.NewMessage (serializeData.convoOrder [0], true);

@@ -2879,7 +2879,7 @@ public class StorylineConversations : MonoBehaviour {
 		// Builds the fourth episode only when this method is called, not when the object is
 		// created. That is why every convo4 field is null until then. Each call builds a new array
 		// and stores it in jkConvo4.
-		var tempJk = jkConvo4 = new[] {
+		jkConvo4 = new[] {
 			new[] {"Hihi Y/N~"},
 			new[] {"Hiii BIAS~", "Wats gucci"},
 			new[] {"*Honestly I’m texting you right now even tho it’s dangerous (~￣▽￣)~",
@@ -2922,12 +2922,12 @@ public class StorylineConversations : MonoBehaviour {
 		// The following assignments copy the reference, not the contents. After these lines all
 		// seven convo4 fields point to one single array. Changing a step through any of them
 		// changes the fourth episode for every character.
-		var tempV = vConvo4 = tempJk;
-		var tempJm = jmConvo4 = tempJk;
-		var tempRm = rmConvo4 = tempJk;
-		var tempJh = jhConvo4 = tempJk;
-		var tempJin = jinConvo4 = tempJk;
-		var tempSuga = sugaConvo4 = tempJk;
+		vConvo4 = jkConvo4;
+		jmConvo4 = jkConvo4;
+		rmConvo4 = jkConvo4;
+		jhConvo4 = jkConvo4;
+		jinConvo4 = jkConvo4;
+		sugaConvo4 = jkConvo4;
 
 		// Key suffixes are zero-based, so "JK-0" maps to jkConvo1 and "JK-4" maps to jkConvo5. The
 		// keys and the fields must be listed in the same order.

@@ -11,10 +11,9 @@ public class Typewriter : MonoBehaviour
     // Animates the passed text one letter at a time
     public IEnumerator AnimateText(Text screenText, string message, bool repeat = false, float speed = 0.04f)
     {
-        string copyText = message;
-        for (int i = 0; i < copyText.Length + 1; i++)
+        for (int i = 0; i < message.Length + 1; i++)
         {
-            screenText.text = copyText.Substring(0, i);
+            screenText.text = message.Substring(0, i);
             yield return new WaitForSeconds(speed);
         }
         if (repeat == true)
