@@ -99,8 +99,8 @@ public class InOutCallManager : MonoBehaviour
             OutgoingCall();
         
 
-        startColor = new Color32((byte)111, (byte)111, (byte)111, 255);
-        endColor = new Color32((byte)145, (byte)118, (byte)146, 255);
+        startColor = new Color32(111, 111, 111, 255);
+        endColor = new Color32(145, 118, 146, 255);
 
         // text colors
         textStartColor = new Color32(255, 255, 255, 255);

@@ -164,7 +164,7 @@ public class PhoneManager : MonoBehaviour
 
 		private void DeactivatePreview ()
 		{
-				numberDialed.color = new Color32 ((byte)0, (byte)0, (byte)0, (byte)255);
+				numberDialed.color = new Color32 (0, 0, 0, 255);
 				memberPreview.SetActive (false);
 		}
 
@@ -183,7 +183,7 @@ public class PhoneManager : MonoBehaviour
 
 		private void SetMemberPreview ()
 		{
-				numberDialed.color = new Color32 ((byte)255, (byte)255, (byte)255, (byte)255);
+				numberDialed.color = new Color32 (255, 255, 255, 255);
 				memberName.text = names [matches [0]];
 				memberNumber.text = formattedNumbers [matches [0]];
 				currentDial.text = "(" + matches [0].Substring (0, numberDialed.text.Length) + ")";

@@ -53,8 +53,8 @@ public class SettingsManager : MonoBehaviour
 		/// </summary>
 		private void ChangeColorAndText (Image BG, Text buttonText)
 		{
-				BG.color = new Color32 ((byte)255, (byte)83, (byte)165, (byte)255);
-				buttonText.color = new Color32 ((byte)255, (byte)255, (byte)255, (byte)255);
+				BG.color = new Color32 (255, 83, 165, 255);
+				buttonText.color = new Color32 (255, 255, 255, 255);
 		}
 
 		/// <summary>
@@ -62,8 +62,8 @@ public class SettingsManager : MonoBehaviour
 		/// </summary>
 		private void RevertColorAndText (Image BG, Text buttonText)
 		{
-				BG.color = new Color32 ((byte)255, (byte)255, (byte)255, (byte)255);
-				buttonText.color = new Color32 ((byte)0, (byte)0, (byte)0, (byte)223);
+				BG.color = new Color32 (255, 255, 255, 255);
+				buttonText.color = new Color32 (0, 0, 0, 223);
 		}
 
 		public void OnFAQClick ()
