@@ -178,7 +178,7 @@ public class Game : MonoBehaviour
 
         foreach (KeyValuePair<Image, string> kvp in board)
         {
-            string mem = members[UnityEngine.Random.Range(0, 7)];
+            string mem = members[UnityEngine.Random.Range(0, members.Length)];
             kvp.Key.sprite = Resources.Load<Sprite>(mem);
             currentBoard[kvp.Key] = mem;
             membersOnBoard.Add(mem);

@@ -149,7 +149,7 @@ public class InOutCallManager : MonoBehaviour
     IEnumerator WaitForRinging()
     {
         float[] randTimes = { 6.7f, 7.3f, 5.4f, 8.3f };
-        yield return new WaitForSeconds(randTimes[Random.Range(0, 4)]);
+        yield return new WaitForSeconds(randTimes[Random.Range(0, randTimes.Length)]);
 
         if(!cancelled)
             SceneManager.LoadScene("OnPhone");
