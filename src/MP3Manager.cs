@@ -168,13 +168,13 @@ public class MP3Manager : MonoBehaviour
             // The timer shows elapsed time, slider value times clip length, rounded; for example
             // 0.25 of a 120-second clip shows "0:30". Minutes are never shown, so 60 seconds or
             // more prints as "0:60" and beyond.
-            int remainingSec = Mathf.RoundToInt(song.length * slider.value);
-            if(remainingSec < 10) {
-                timer.text = "0:0" + remainingSec.ToString();
+            int elapsedSec = Mathf.RoundToInt(song.length * slider.value);
+            if(elapsedSec < 10) {
+                timer.text = "0:0" + elapsedSec.ToString();
             }
 
             else {
-                timer.text = "0:" + remainingSec.ToString();
+                timer.text = "0:" + elapsedSec.ToString();
             }
         }
 
